@@ -130,6 +130,22 @@ namespace Ixdalin.Intrusion.Domain.Tests
         }
 
         [Fact]
+        public void UpdatePanel_TakesTypeLanguagesAndReservedPasscodes()
+        {
+            var panel = Panel();
+            var changed = Panel();
+            changed.Type = "Other";
+            changed.Languages.Add(new IntrusionLanguage(2, "French"));
+            changed.ReservedPasscodes.Add("1111");
+
+            Assert.True(panel.UpdatePanel(changed));
+            Assert.Equal("Other", panel.Type);
+            Assert.Equal(2, panel.Languages.Count);
+            Assert.Contains("1111", panel.ReservedPasscodes);
+            Assert.False(panel.UpdatePanel(changed));
+        }
+
+        [Fact]
         public void UpdatePanel_RejectsNullAndAnotherPanel()
         {
             var panel = Panel();
@@ -165,6 +181,32 @@ namespace Ixdalin.Intrusion.Domain.Tests
             Assert.NotEqual(Panel(), passcode);
             Assert.NotEqual(Panel(), levels);
             Assert.NotEqual(Panel(), language);
+        }
+
+        [Fact]
+        public void UserEquals_ThroughTheBaseTypeComparesOwnFields()
+        {
+            IntrusionValueObject user = new IntrusionUser(1, "User", "1234");
+            IntrusionValueObject other = new IntrusionUser(1, "User", "5678");
+
+            Assert.False(EqualityComparer<IntrusionValueObject>.Default.Equals(user, other));
+        }
+
+        [Fact]
+        public void Equals_ComparesReservedPasscodesBothWays()
+        {
+            var ones = Panel();
+            ones.ReservedPasscodes = new List<string> { "1", "1", "1" };
+            var distinct = Panel();
+            distinct.ReservedPasscodes = new List<string> { "1", "2", "3" };
+            var left = Panel();
+            left.ReservedPasscodes = new List<string> { "1", "1", "2" };
+            var right = Panel();
+            right.ReservedPasscodes = new List<string> { "1", "2", "2" };
+
+            Assert.False(ones.Equals(distinct));
+            Assert.False(distinct.Equals(ones));
+            Assert.True(left.Equals(right));
         }
     }
 }

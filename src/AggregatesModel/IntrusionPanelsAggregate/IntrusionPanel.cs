@@ -168,9 +168,9 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
                 return false;
             }
 
-            // Type, PanelType, Languages and ReservedPasscodes are not copied here, yet Equals
-            // compares all of them except PanelType.
+            // PanelType is not copied here, as Equals does not compare it.
             Name = panel.Name;
+            Type = panel.Type;
             RemoteUserSupported = panel.RemoteUserSupported;
             CardType = panel.CardType;
             Areas = panel.Areas?.ToList() ?? new List<IntrusionArea>();
@@ -178,6 +178,8 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
             Users = panel.Users?.ToList() ?? new List<IntrusionUser>();
             UserGroups = panel.UserGroups?.ToList() ?? new List<IntrusionUserGroup>();
             AuthorityLevels = panel.AuthorityLevels?.ToList() ?? new List<IntrusionAuthorityLevel>();
+            Languages = panel.Languages?.ToList() ?? new List<IntrusionLanguage>();
+            ReservedPasscodes = panel.ReservedPasscodes?.ToList() ?? new List<string>();
 
             AddDomainEvent(new PanelUpdatedDomainEvent()
             {
@@ -329,7 +331,7 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
         }
 
         /// <summary>
-        /// Compares by membership with matching counts; for example, ["1","1","2"] and
+        /// Compares by membership both ways with matching counts; for example, ["1","1","2"] and
         /// ["1","2","2"] compare as equal.
         /// </summary>
         private bool EqualsStringCollection(IEnumerable<string> objects, IEnumerable<string> other)
@@ -349,17 +351,7 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
                 return false;
             }
 
-            var set = new HashSet<string>(other);
-
-            foreach (var obj in objects)
-            {
-                if (!set.Contains(obj))
-                {
-                    return false;
-                }
-            }
-
-            return true;
+            return new HashSet<string>(other).SetEquals(objects);
         }
         #endregion
     }

@@ -100,9 +100,14 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
         #region equality methods
 
         /// <summary>
-        /// This IEquatable overload hides, but does not override, the virtual base
-        /// Equals(IntrusionValueObject), so a call through the base type compares only Id and Name.
+        /// Overrides the base virtual so that comparison through the base type still checks the
+        /// user's fields.
         /// </summary>
+        public override bool Equals(IntrusionValueObject other)
+        {
+            return Equals(other as IntrusionUser);
+        }
+
         public bool Equals(IntrusionUser other)
         {
             if (other == null)
