@@ -63,6 +63,11 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
                 return true;
             }
 
+            if (GetType() != other.GetType())
+            {
+                return false;
+            }
+
             if (Id != other.Id)
             {
                 return false;
