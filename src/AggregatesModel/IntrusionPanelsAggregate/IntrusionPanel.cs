@@ -197,8 +197,8 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
         /// </summary>
         public bool Equals(IntrusionPanel other)
         {
-            // The cast picks the Entity == operator, which checks for null without recursing.
-            if (other == (IntrusionPanel)null)
+            // Uses the Entity == operator, which checks for null without recursing.
+            if (other == null)
             {
                 return false;
             }

@@ -44,7 +44,7 @@ namespace Ixdalin.Intrusion.Domain.AggregatesModel.IntrusionPanelsAggregate
         public bool Equals(IntrusionPoint other)
         {
             // A null or non-point argument fails here, before other's fields are read.
-            if (!base.Equals((IntrusionValueObject)other))
+            if (!base.Equals(other))
             {
                 return false;
             }
